@@ -61,9 +61,8 @@ namespace ScoopTools
                         // cells such as Info intact.
                         pos.Add(line.IndexOf(item));
                     }
-                    // The line length is a closing boundary, so the last column runs to the end of
-                    // the header's width.
-                    pos.Add(line.Length);
+                    // An open closing boundary, so the last column runs to the end of each row.
+                    pos.Add(int.MaxValue);
                     // Skips both the header line and its dashed underline.
                     i += 2;
                     isFirst = false;
