@@ -78,8 +78,7 @@ namespace ScoopTools
                         // gives an empty value instead of an out-of-range substring.
                         var start = Math.Min(pos[p], line.Length);
                         var end = Math.Min(pos[p + 1], line.Length);
-                        var val = line.Substring(start, end - start).Trim();
-                        values.Add(val);
+                        values.Add(line.Substring(start, end - start).Trim());
                     }
                     ret.valueList.Add(values.ToArray());
                 }
